@@ -1,0 +1,55 @@
+using System;
+using System.IO.MemoryMappedFiles;
+using System.Text;
+
+namespace SharedMemory
+{
+    /// <summary>
+    /// Every process that uses the same map name shares one 1000-byte block; the size only takes
+    /// effect for the process that creates it.
+    /// </summary>
+    public static class Momo_Shared
+    {
+        private static MemoryMappedFile memoryMappedFile;
+
+        static Momo_Shared()
+        {
+            // Create or open the memory-mapped file shared between processes
+            memoryMappedFile = MemoryMappedFile.CreateOrOpen("SharedMemoryFile", 1000); // 1000 bytes capacity
+        }
+
+        public static void WriteData(string data)
+        {
+            using (var viewAccessor = memoryMappedFile.CreateViewAccessor())
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(data);
+                // Only the new bytes are written, so a shorter message leaves the tail of an older
+                // one in place unless ClearData runs first.
+                viewAccessor.WriteArray(0, bytes, 0, bytes.Length);
+            }
+        }
+
+        public static string ReadData()
+        {
+            string data = "";
+            using (var viewAccessor = memoryMappedFile.CreateViewAccessor())
+            {
+                byte[] bytes = new byte[1000];
+                viewAccessor.ReadArray(0, bytes, 0, 1000);
+                // Trim('\0') drops the zero padding from both ends.
+                data = Encoding.UTF8.GetString(bytes).Trim('\0');
+            }
+            return data;
+        }
+
+        public static void ClearData()
+        {
+            using (var viewAccessor = memoryMappedFile.CreateViewAccessor())
+            {
+                // A new array is all zeros, so writing it blanks the whole block.
+                byte[] bytes = new byte[1000];
+                viewAccessor.WriteArray(0, bytes, 0, bytes.Length);
+            }
+        }
+    }
+}
