@@ -28,7 +28,7 @@ namespace System.Management
     {
         private readonly Dictionary<string, object> properties;
 
-        public ManagementObject(Dictionary<string, object> properties)
+        internal ManagementObject(Dictionary<string, object> properties)
         {
             this.properties = properties;
         }
