@@ -22,6 +22,8 @@ public class Tests
         SharedMemory.Momo_Shared.ClearData();
         SharedMemory.Momo_Shared.WriteData("共享内存 ü");
         Assert.Equal("共享内存 ü", SharedMemory.Momo_Shared.ReadData());
+        SharedMemory.Momo_Shared.WriteData("ab");
+        Assert.Equal("ab", SharedMemory.Momo_Shared.ReadData());
         SharedMemory.Momo_Shared.ClearData();
         Assert.Equal("", SharedMemory.Momo_Shared.ReadData());
     }

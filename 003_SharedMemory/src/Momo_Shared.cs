@@ -23,8 +23,8 @@ namespace SharedMemory
             using (var viewAccessor = memoryMappedFile.CreateViewAccessor())
             {
                 byte[] bytes = Encoding.UTF8.GetBytes(data);
-                // Only the new bytes are written, so a shorter message leaves the tail of an older
-                // one in place unless ClearData runs first.
+                // Zero-padded to the whole block, so a shorter message leaves no tail of an older one.
+                Array.Resize(ref bytes, Math.Max(bytes.Length, 1000));
                 viewAccessor.WriteArray(0, bytes, 0, bytes.Length);
             }
         }
