@@ -1,11 +1,11 @@
-// Stand-in for Windows' WMI (System.Management): answers Win32_OperatingSystem with this machine's OS name.
+// Stand-in for Windows' WMI (System.Management): answers Win32_OperatingSystem with this machine's OS name; it holds nothing to release.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
@@ -14,17 +14,28 @@ namespace System.Management
             this.query = query;
         }
 
-        public ManagementObject[] Get()
+        public ManagementObjectCollection Get()
         {
             if (query.Substring(query.LastIndexOf(' ') + 1) != "Win32_OperatingSystem")
-                return new ManagementObject[0];
+                return new ManagementObjectCollection();
             string caption = Environment.GetEnvironmentVariable("WMI_OS_CAPTION")
                 ?? File.ReadAllLines("/etc/os-release").First(l => l.StartsWith("PRETTY_NAME=")).Substring(12).Trim('"');
-            return new[] { new ManagementObject(new Dictionary<string, object> { { "Caption", caption } }) };
+            return new ManagementObjectCollection { new ManagementObject(new Dictionary<string, object> { { "Caption", caption } }) };
+        }
+
+        public void Dispose()
+        {
         }
     }
 
-    public class ManagementObject
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObject : IDisposable
     {
         private readonly Dictionary<string, object> properties;
 
@@ -36,6 +47,10 @@ namespace System.Management
         public object GetPropertyValue(string propertyName)
         {
             return properties[propertyName];
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -9,28 +9,31 @@ namespace Check_OS
         {
             // Returned as-is when the query yields no instances.
             string osVersion = "";
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
-
-            foreach (ManagementObject os in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+            using (ManagementObjectCollection results = searcher.Get())
             {
-                string caption = os.GetPropertyValue("Caption").ToString();
+                foreach (ManagementObject os in results)
+                {
+                    string caption = os.GetPropertyValue("Caption").ToString();
+                    os.Dispose();
 
-                // Windows 11 is tested before Windows 10 so each caption maps to one label; every
-                // branch breaks, so only the first returned instance is read.
-                if (caption.Contains("Windows 11"))
-                {
-                    osVersion = "Win11";
-                    break;
-                }
-                else if (caption.Contains("Windows 10"))
-                {
-                    osVersion = "Win10";
-                    break;
-                }
-                else
-                {
-                    osVersion = caption;
-                    break;
+                    // Windows 11 is tested before Windows 10 so each caption maps to one label; every
+                    // branch breaks, so only the first returned instance is read.
+                    if (caption.Contains("Windows 11"))
+                    {
+                        osVersion = "Win11";
+                        break;
+                    }
+                    else if (caption.Contains("Windows 10"))
+                    {
+                        osVersion = "Win10";
+                        break;
+                    }
+                    else
+                    {
+                        osVersion = caption;
+                        break;
+                    }
                 }
             }
             return osVersion;
