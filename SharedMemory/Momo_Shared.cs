@@ -31,15 +31,13 @@ namespace SharedMemory
 
         public static string ReadData()
         {
-            string data = "";
             using (var viewAccessor = memoryMappedFile.CreateViewAccessor())
             {
                 byte[] bytes = new byte[1000];
-                viewAccessor.ReadArray(0, bytes, 0, 1000);
+                viewAccessor.ReadArray(0, bytes, 0, bytes.Length);
                 // Trim('\0') drops the zero padding from both ends.
-                data = Encoding.UTF8.GetString(bytes).Trim('\0');
+                return Encoding.UTF8.GetString(bytes).Trim('\0');
             }
-            return data;
         }
 
         public static void ClearData()
